@@ -64,7 +64,7 @@ public class QuantumCat : Entity
 
             // Alpha stays at 1 until the last quarter of the tween, then fades to 0; at percent
             // 0.9 it is 0.4.
-            box.SetColor(Color.White * Math.Min(4f * (1 - t.Percent), 1));
+            box.SetColor(Color.White * Math.Min(4f * (1 - percent), 1));
         };
 
         Add(tween);
